@@ -30,6 +30,7 @@ public class CalendarTests
         Assert.Equal(items, selected.Cast<SPCalendarItem>());
         Assert.Equal(new[] { "Calendar" }, source.GetViewNames().Cast<string>());
         Assert.Same(view, source.GetView("Other"));
+        Assert.Equal(new[] { "" }, ((IDataSource)new MySPCalendarDataSource(items)).GetViewNames().Cast<string>());
     }
 
     [Fact]

@@ -42,12 +42,12 @@ namespace CybeRix
     }
 
     /// <summary>
-    /// Reports exactly one name, the cached view's, building that view with a null name if none
-    /// exists yet.
+    /// Reports exactly one name, the cached view's, building that view with the default (empty) name
+    /// if none exists yet.
     /// </summary>
     protected System.Collections.ICollection GetViewNames()
     {
-      return new string[] { internalGetView(null).Name };
+      return new string[] { internalGetView(String.Empty).Name };
     }
 
     #endregion
